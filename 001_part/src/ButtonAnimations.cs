@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using DG.Tweening;
+
+/// <summary>
+/// Pointer hover only works with an EventSystem in the scene.
+/// </summary>
+public class ButtonAnimations : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
+{
+    //methods
+    public void OnPointerEnter(PointerEventData eventData)
+    {
+    }
+
+    public void OnPointerExit(PointerEventData eventData)
+    {
+    }
+
+}

@@ -1,0 +1,19 @@
+using Fenrilor;
+using UnityEngine;
+
+/// <summary>
+/// Holds separate messed and cleaned objects for the two states.
+/// </summary>
+public class CloseObject : MonoBehaviour, IMessable
+{
+    public GameObject messedObject;
+    public GameObject cleanedObject;
+
+    public void OnCleaned()
+    {
+    }
+
+    public void OnMessed()
+    {
+    }
+}

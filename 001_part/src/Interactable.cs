@@ -1,0 +1,30 @@
+using Fenrilor;
+using UnityEngine;
+using UnityEngine.Events;
+
+/// <summary>
+/// Subclasses override Interact; the base does nothing.
+/// </summary>
+public class Interactable : MonoBehaviour
+{
+    //Events
+    public UnityAction OnEnterZone;
+    public UnityAction OnExitZone;
+    public UnityEvent<bool> OnMess;
+
+    //methods
+    public void InZone()
+    {
+    }
+
+    public void OutZone()
+    {
+    }
+
+    /// <summary>
+    /// Receives whether the player is messing rather than tidying.
+    /// </summary>
+    public virtual void Interact(bool isMessing)
+    {
+    }
+}

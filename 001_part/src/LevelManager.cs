@@ -1,0 +1,20 @@
+using Fenrilor;
+using UnityEngine;
+
+/// <summary>
+/// A single shared instance through the Singleton base.
+/// </summary>
+public class LevelManager : Singleton<LevelManager>
+{
+    //methods
+
+    public void LoadNextLevel()
+    {
+
+    }
+
+    public void LoadLevel()
+    {
+
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TidinessDisplay : MonoBehaviour
+{
+    
+    /// <summary>
+    /// Takes the value raised through OnTidinessChange.
+    /// </summary>
+    public void ChangeTidiness(float tidiness)
+    {
+    }
+}

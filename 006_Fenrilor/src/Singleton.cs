@@ -1,0 +1,39 @@
+using UnityEngine;
+
+namespace Fenrilor
+{
+    /// <summary>
+    /// Used as parent for all singletons
+    /// </summary>
+    [DefaultExecutionOrder(-1)]
+    public class Singleton<T> : MonoBehaviour where T : MonoBehaviour
+    {
+        private static T _instance;
+
+        /// <summary>
+        /// Singleton instance always accessible
+        /// </summary>
+        public static T Instance
+        {
+            get
+            {
+                // Unity's null check also treats a destroyed instance as missing, so the search
+                // runs again.
+                if (!_instance)
+                {
+                    var objs = FindObjectsByType(typeof(T), FindObjectsSortMode.None);
+
+                    if (objs.Length > 0)
+                    {
+                        _instance = (T)objs[0];
+                        // Renames the found object to the type's full name.
+                        _instance.name = typeof(T).ToString();
+
+                    }
+                }
+
+                return _instance;
+            }
+        }
+    }
+}
