@@ -7,6 +7,7 @@ public class FadingDisplay : MonoBehaviour
 {
     /// <summary>
     /// Only this class assigns Instance, so other code only reads it.
+    /// Set per instance, not created on demand, so Instance can be null.
     /// </summary>
     public static FadingDisplay Instance { get; private set; }
 
@@ -14,6 +15,9 @@ public class FadingDisplay : MonoBehaviour
 
     //methods
 
+    /// <summary>
+    /// The delay defaults to zero.
+    /// </summary>
     public void FadeIn(UnityAction onComplete, float delay = 0)
     {
 

@@ -2,11 +2,13 @@ using Fenrilor;
 using UnityEngine;
 using UnityEngine.Events;
 using TMPro;
+using DG.Tweening;
 
 public class GameManager : Singleton<GameManager>
 {
     /// <summary>
     /// Tidiness is a plain public float with no clamping applied here.
+    /// Listeners receive the new value through OnTidinessChange.
     /// </summary>
     public float Tidiness;
 
@@ -21,6 +23,7 @@ public class GameManager : Singleton<GameManager>
 
     /// <summary>
     /// The bool passed says whether the boss is mom.
+    /// True means the mom sprite applies.
     /// </summary>
     public UnityAction<bool> BossChangeIsMom;
 

@@ -3,6 +3,7 @@ using Fenrilor;
 
 /// <summary>
 /// Implementers react when an object is messed or cleaned.
+/// Implementers react to a state change after it happens.
 /// </summary>
 public interface IMessable
 {

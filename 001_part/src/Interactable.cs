@@ -10,6 +10,10 @@ public class Interactable : MonoBehaviour
     //Events
     public UnityAction OnEnterZone;
     public UnityAction OnExitZone;
+    /// <summary>
+    /// Unlike the UnityAction fields, this event is serialized, so inspector listeners survive
+    /// scene saves.
+    /// </summary>
     public UnityEvent<bool> OnMess;
 
     //methods

@@ -1,5 +1,6 @@
 using Fenrilor;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// A single shared instance through the Singleton base.

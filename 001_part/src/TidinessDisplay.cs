@@ -6,6 +6,9 @@ public class TidinessDisplay : MonoBehaviour
 
     //methods
 
+    /// <summary>
+    /// Takes the value raised through OnTidinessChange.
+    /// </summary>
     public void ChangeTidiness(float tidiness)
     {
     }

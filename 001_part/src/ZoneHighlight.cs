@@ -3,6 +3,7 @@ using EPOOutline;
 
 /// <summary>
 /// Unity adds Interactable and Outlinable if they are missing.
+/// Both components are added automatically so lookups for them succeed.
 /// </summary>
 [RequireComponent(typeof(Interactable), typeof(Outlinable))]
 public class ZoneHighlight : MonoBehaviour

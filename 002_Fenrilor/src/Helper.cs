@@ -6,6 +6,7 @@ namespace Fenrilor
 {
     /// <summary>
     /// Helper static class for simple tasks that must be used multiple times.
+    /// Shared coroutine helpers; the caches are static, so they live for the whole play session.
     /// </summary>
     public static class Helper
     {
@@ -16,6 +17,7 @@ namespace Fenrilor
         /// entries are never removed.
         /// </summary>
         private static Dictionary<float, WaitForSeconds> Waits = new Dictionary<float, WaitForSeconds>();
+        private static WaitForEndOfFrame endOfFrame = new WaitForEndOfFrame();
 
         /// <summary>
         /// Integer division happens before conversion, so a 1921x1081 screen gives (960, 540).
@@ -28,6 +30,8 @@ namespace Fenrilor
 
         /// <summary>
         /// Cached version of a <see cref="WaitForSeconds"/>.
+        /// Reuses one WaitForSeconds per exact float key, so yielding it allocates nothing after
+        /// the first call; each distinct duration adds an entry that is never removed.
         /// </summary>
         /// <param name="time"></param>
         /// <returns></returns>
@@ -57,6 +61,7 @@ namespace Fenrilor
 
         /// <summary>
         /// Find all objects of the given type in the scene.
+        /// The argument is ignored; it only lets callers infer T. Only active objects are visited.
         /// </summary>
         /// <typeparam name="T"></typeparam>
         /// <param name="typeRef"></param>

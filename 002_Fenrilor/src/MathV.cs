@@ -22,10 +22,18 @@ namespace Fenrilor
         /// <param name="minValue"></param>
         /// <param name="maxValue"></param>
         /// <returns>Random value.</returns>
-        public static int GetRandomValue(int minValue, int maxValue) => Random.Range(minValue, maxValue);
+        /// <remarks>
+        /// Integer Range excludes the larger bound, so (3, 7) returns 3 to 6.
+        /// </remarks>
+        public static int GetRandomValue(int minValue, int maxValue)
+        {
+            return Random.Range((int)Mathf.Min(minValue, maxValue), (int)Mathf.Max(maxValue, minValue));
+        }
 
         /// <summary>
         /// Return the percentage of the given value between max and min value.
+        /// Maps value linearly onto min..max as 0..100 without clamping, so 150 gives 150; equal
+        /// min and max divide by zero.
         /// </summary>
         /// <param name="value"></param>
         /// <param name="min"></param>
@@ -33,11 +41,7 @@ namespace Fenrilor
         /// <returns></returns>
         public static float GetPercentage(float value, float min = 0, float max = 100)
         {
-            // Wraps values past max, so 150 with max 100 becomes 50 and gives 0.5; exactly max
-            // gives 0.
-            value = value % max;
-            // Result is clamped to 0..1, so negatives left by the modulo give 0.
-            return Mathf.InverseLerp(min, max, value);
+            return ((value - min) / (max - min)) * 100;
         }
 
         /// <summary>

@@ -1,0 +1,57 @@
+// The console example that does Unity's part: it builds the scenes, runs frames, takes the player's input as
+// typed commands, one a line from standard input, and prints a line of what the screen shows after each.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using UnityEngine;
+
+public static class Program
+{
+    public const float FrameTime = 1 / 50f;
+
+    public static void Main()
+    {
+        Start();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+            Run(line);
+    }
+
+    /// <summary>
+    /// Sets the build settings to Play's scenes and opens build index 0.
+    /// </summary>
+    public static void Start()
+    {
+        Host.Scenes = new Action[] { Scenes.Menu, Scenes.Room };
+        Host.LoadScene(0);
+    }
+
+    /// <summary>
+    /// Does one command, runs a frame (for wait, frames for that long) and prints what the screen shows.
+    /// </summary>
+    public static void Run(string line)
+    {
+        var words = line.Split(' ', 2);
+        string argument = words.Length > 1 ? words[1] : "";
+        int frames = 1;
+        try
+        {
+            switch (words[0])
+            {
+                case "wait":
+                    frames = (int)Math.Round(float.Parse(argument, CultureInfo.InvariantCulture) / FrameTime);
+                    break;
+                default:
+                    Console.WriteLine("unknown: " + line);
+                    break;
+            }
+        }
+        catch (Exception exception) when (exception is KeyNotFoundException || exception is FormatException)
+        {
+            Console.WriteLine("unknown: " + line);
+        }
+        for (int i = 0; i < frames; i++)
+            Host.Frame(FrameTime);
+        Console.WriteLine(Scenes.Status());
+    }
+}
