@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 public static class Program
 {
@@ -11,6 +12,11 @@ public static class Program
 
     public static void Main()
     {
+        Application.quitting += () =>
+        {
+            Console.WriteLine("quit");
+            Environment.Exit(0);
+        };
         Start();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -40,6 +46,15 @@ public static class Program
             {
                 case "wait":
                     frames = (int)Math.Round(float.Parse(argument, CultureInfo.InvariantCulture) / FrameTime);
+                    break;
+                case "click":
+                    Scenes.Buttons[argument]();
+                    break;
+                case "hover":
+                    Scenes.Objects[argument].GetComponent<ButtonAnimations>().OnPointerEnter(new PointerEventData());
+                    break;
+                case "unhover":
+                    Scenes.Objects[argument].GetComponent<ButtonAnimations>().OnPointerExit(new PointerEventData());
                     break;
                 default:
                     Console.WriteLine("unknown: " + line);

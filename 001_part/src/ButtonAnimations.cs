@@ -10,10 +10,12 @@ public class ButtonAnimations : MonoBehaviour, IPointerEnterHandler, IPointerExi
     //methods
     public void OnPointerEnter(PointerEventData eventData)
     {
+        transform.DOScale(1.1f, 0.1f);
     }
 
     public void OnPointerExit(PointerEventData eventData)
     {
+        transform.DOScale(1, 0.1f);
     }
 
 }

@@ -15,16 +15,31 @@ public class FadingDisplay : MonoBehaviour
 
     //methods
 
+    private void Awake()
+    {
+        Instance = this;
+    }
+
+    private void Start()
+    {
+        FadeOut(null);
+    }
+
     /// <summary>
     /// The delay defaults to zero.
     /// </summary>
     public void FadeIn(UnityAction onComplete, float delay = 0)
     {
-
+        Fade(1, onComplete, delay);
     }
 
     public void FadeOut(UnityAction onComplete, float delay = 0)
     {
+        Fade(0, onComplete, delay);
+    }
 
+    private void Fade(float alpha, UnityAction onComplete, float delay)
+    {
+        GetComponent<Image>().DOFade(alpha, fadeTime).SetDelay(delay).OnComplete(() => onComplete?.Invoke());
     }
 }

@@ -1,8 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Empty method, so the button triggers nothing yet.
+/// The button's way back to the main menu, build index 0.
 /// </summary>
 public class GoToMain : MonoBehaviour
 {
@@ -10,6 +11,6 @@ public class GoToMain : MonoBehaviour
 
     public void LoadMain()
     {
-
+        FadingDisplay.Instance.FadeIn(() => SceneManager.LoadScene(0));
     }
 }

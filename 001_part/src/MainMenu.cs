@@ -2,11 +2,13 @@ using UnityEngine;
 
 public class MainMenu : MonoBehaviour
 {
+    public GameObject howToPlay;
+
     //methods
 
     public void StartGame()
     {
-
+        FadingDisplay.Instance.FadeIn(LevelManager.Instance.LoadNextLevel);
     }
 
     /// <summary>
@@ -14,11 +16,11 @@ public class MainMenu : MonoBehaviour
     /// </summary>
     public void HowToPlay(bool activate)
     {
-
+        howToPlay.SetActive(activate);
     }
 
     public void Exit()
     {
-
+        Application.Quit();
     }
 }
