@@ -45,7 +45,7 @@ public static class Program
             switch (words[0])
             {
                 case "wait":
-                    frames = (int)Math.Round(float.Parse(argument, CultureInfo.InvariantCulture) / FrameTime);
+                    frames = (int)Math.Round(Number(argument) / FrameTime);
                     break;
                 case "click":
                     Scenes.Buttons[argument]();
@@ -56,12 +56,26 @@ public static class Program
                 case "unhover":
                     Scenes.Objects[argument].GetComponent<ButtonAnimations>().OnPointerExit(new PointerEventData());
                     break;
+                case "enter":
+                    Scenes.Objects["Player"].SendMessage("OnTriggerEnter", Scenes.Objects[argument].GetComponent<Collider>());
+                    break;
+                case "leave":
+                    Scenes.Objects["Player"].SendMessage("OnTriggerExit", Scenes.Objects[argument].GetComponent<Collider>());
+                    break;
+                case "key":
+                    Host.Press(Enum.Parse<KeyCode>(argument));
+                    break;
+                case "move":
+                    var place = argument.Split(' ');
+                    Scenes.Objects[place[0]].transform.position = new Vector3(Number(place[1]), Number(place[2]), Number(place[3]));
+                    break;
                 default:
                     Console.WriteLine("unknown: " + line);
                     break;
             }
         }
-        catch (Exception exception) when (exception is KeyNotFoundException || exception is FormatException)
+        catch (Exception exception) when (exception is KeyNotFoundException || exception is FormatException ||
+            exception is ArgumentException || exception is IndexOutOfRangeException)
         {
             Console.WriteLine("unknown: " + line);
         }
@@ -69,4 +83,6 @@ public static class Program
             Host.Frame(FrameTime);
         Console.WriteLine(Scenes.Status());
     }
+
+    private static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
 }

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using EPOOutline;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -21,6 +22,7 @@ public static class Scenes
 
     private static readonly string[] _names = { "Menu", "Room" };
     private static GameObject _howToPlay;
+    private static bool _messing;
 
     public static void Menu()
     {
@@ -40,6 +42,22 @@ public static class Scenes
         Open();
         var menuButton = Make("Menu");
         Button(menuButton, menuButton.AddComponent<GoToMain>().LoadMain);
+        Make("GameManager").AddComponent<GameManager>();
+        Make("LevelManager").AddComponent<LevelManager>();
+        _messing = true;
+        Make("Player").AddComponent<CharacterInteraction>().OnMessTypeChange.AddListener(isMessing => _messing = isMessing);
+        var vase = MakeMessable("Vase");
+        vase.AddComponent<Rigidbody>().isKinematic = true;
+        vase.AddComponent<ForceAndActivate>().force = new Vector3(0, 2, 3);
+        var bed = MakeMessable("Bed").AddComponent<CloseObject>();
+        bed.cleanedObject = Make("BedMade");
+        bed.messedObject = Make("BedMessy");
+        bed.messedObject.SetActive(false);
+        var tidiness = Make("Tidiness");
+        tidiness.AddComponent<TidinessDisplay>().image = tidiness.AddComponent<Image>();
+        var camera = Make("Camera");
+        camera.transform.position = new Vector3(0, 1, -10);
+        camera.AddComponent<CameraResetter>().speed = 2;
     }
 
     public static string Status()
@@ -47,7 +65,13 @@ public static class Scenes
         string line = _names[SceneManager.GetActiveScene().buildIndex] + " fade=" + Number(Objects["Fade"].GetComponent<Image>().color.a);
         if (SceneManager.GetActiveScene().buildIndex == 0)
             return line + " howtoplay=" + OnOff(_howToPlay.activeSelf) + Scales("Start", "HowToPlay", "Close", "Exit");
-        return line + Scales("Menu");
+        return line + Scales("Menu") +
+            " tidiness=" + Number(GameManager.Instance.Tidiness, "0") +
+            " fill=" + Number(Objects["Tidiness"].GetComponent<Image>().fillAmount) +
+            " messing=" + (_messing ? "yes" : "no") +
+            MessableState("Vase") + " Vase.velocity=" + Vector(Objects["Vase"].GetComponent<Rigidbody>().velocity) +
+            MessableState("Bed") + " BedMade=" + OnOff(Objects["BedMade"].activeSelf) + " BedMessy=" + OnOff(Objects["BedMessy"].activeSelf) +
+            " camera=" + Vector(Objects["Camera"].transform.position);
     }
 
     private static GameObject Make(string name)
@@ -67,6 +91,19 @@ public static class Scenes
         fade.AddComponent<FadingDisplay>().fadeTime = 0.5f;
     }
 
+    /// <summary>
+    /// An object the player can mess up or tidy, its outline off.
+    /// </summary>
+    private static GameObject MakeMessable(string name)
+    {
+        var messable = Make(name);
+        messable.AddComponent<Collider>();
+        messable.AddComponent<Messable>();
+        messable.AddComponent<ZoneHighlight>();
+        messable.GetComponent<Outlinable>().enabled = false;
+        return messable;
+    }
+
     private static void Button(GameObject button, Action onClick)
     {
         button.AddComponent<ButtonAnimations>();
@@ -80,6 +117,15 @@ public static class Scenes
             line += " " + button + "=" + Number(Objects[button].transform.localScale.x);
         return line;
     }
+
+    private static string MessableState(string name)
+    {
+        var messable = Objects[name];
+        return " " + name + "=" + (messable.GetComponent<Messable>().IsMessed ? "messed" : "clean") +
+            " " + name + ".outline=" + OnOff(messable.GetComponent<Outlinable>().enabled);
+    }
+
+    private static string Vector(Vector3 vector) => Number(vector.x, "0.0") + "," + Number(vector.y, "0.0") + "," + Number(vector.z, "0.0");
 
     private static string Number(float value, string format = "0.00") => value.ToString(format, CultureInfo.InvariantCulture);
 

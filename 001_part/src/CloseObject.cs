@@ -11,9 +11,13 @@ public class CloseObject : MonoBehaviour, IMessable
 
     public void OnCleaned()
     {
+        messedObject.SetActive(false);
+        cleanedObject.SetActive(true);
     }
 
     public void OnMessed()
     {
+        messedObject.SetActive(true);
+        cleanedObject.SetActive(false);
     }
 }

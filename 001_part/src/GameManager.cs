@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Fenrilor;
 using UnityEngine;
 using UnityEngine.Events;
@@ -29,9 +31,29 @@ public class GameManager : Singleton<GameManager>
 
     //methods
 
+    private readonly List<Messable> _messables = new List<Messable>();
+
     //flow
     public void AssignMessable(Messable messable)
     {
+        _messables.Add(messable);
+        messable.OnMess.AddListener(OnMess);
+        ChangeTidiness();
+    }
+
+    private void OnMess(bool isMessing)
+    {
+        ChangeTidiness();
+        OnCreateMess?.Invoke(isMessing);
+    }
+
+    /// <summary>
+    /// The percent of the assigned messables that are not messed.
+    /// </summary>
+    private void ChangeTidiness()
+    {
+        Tidiness = MathV.GetPercentage(_messables.Count(messable => !messable.IsMessed), 0, _messables.Count);
+        OnTidinessChange?.Invoke(Tidiness);
     }
 
     /// <summary>

@@ -19,10 +19,12 @@ public class Interactable : MonoBehaviour
     //methods
     public void InZone()
     {
+        OnEnterZone?.Invoke();
     }
 
     public void OutZone()
     {
+        OnExitZone?.Invoke();
     }
 
     /// <summary>

@@ -13,4 +13,29 @@ public class Messable : Interactable
 
     //Methods
 
+    private void Start()
+    {
+        GameManager.Instance.AssignMessable(this);
+    }
+
+    public override void Interact(bool isMessing)
+    {
+        if (IsMessed == isMessing)
+            return;
+
+        IsMessed = isMessing;
+        foreach (var messable in GetComponents<IMessable>())
+        {
+            if (isMessing)
+                messable.OnMessed();
+            else
+                messable.OnCleaned();
+        }
+
+        if (isMessing)
+            OnMessedUp.Invoke();
+        else
+            OnCleanedUp.Invoke();
+        OnMess.Invoke(isMessing);
+    }
 }
