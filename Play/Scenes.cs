@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using EPOOutline;
+using TMPro;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -23,6 +24,7 @@ public static class Scenes
     private static readonly string[] _names = { "Menu", "Room" };
     private static GameObject _howToPlay;
     private static bool _messing;
+    private static bool _doorOpen;
 
     public static void Menu()
     {
@@ -42,7 +44,7 @@ public static class Scenes
         Open();
         var menuButton = Make("Menu");
         Button(menuButton, menuButton.AddComponent<GoToMain>().LoadMain);
-        Make("GameManager").AddComponent<GameManager>();
+        var gameManager = Make("GameManager").AddComponent<GameManager>();
         Make("LevelManager").AddComponent<LevelManager>();
         _messing = true;
         Make("Player").AddComponent<CharacterInteraction>().OnMessTypeChange.AddListener(isMessing => _messing = isMessing);
@@ -55,9 +57,23 @@ public static class Scenes
         bed.messedObject.SetActive(false);
         var tidiness = Make("Tidiness");
         tidiness.AddComponent<TidinessDisplay>().image = tidiness.AddComponent<Image>();
-        var camera = Make("Camera");
-        camera.transform.position = new Vector3(0, 1, -10);
-        camera.AddComponent<CameraResetter>().speed = 2;
+        Make("Camera", new Vector3(0, 1, -10)).AddComponent<CameraResetter>().speed = 2;
+        var boss = Make("Boss", new Vector3(5, 0, 0));
+        boss.AddComponent<Animator>();
+        boss.AddComponent<CharacterAnimatorController>();
+        gameManager.boss = boss.AddComponent<Boss>();
+        gameManager.boss.door = Make("Door").transform;
+        gameManager.boss.moveTime = 2;
+        gameManager.turnTime = 10;
+        gameManager.health = 3;
+        gameManager.timerText = Make("Timer").AddComponent<TextMeshProUGUI>();
+        _doorOpen = false;
+        gameManager.OpenDoorEvent += () => _doorOpen = true;
+        gameManager.CloseDoorEvent += () => _doorOpen = false;
+        var whoIs = Make("WhoIs").AddComponent<WhoIsDisplay>();
+        whoIs.image = whoIs.gameObject.AddComponent<Image>();
+        whoIs.momSprite = new Sprite { name = "Mom" };
+        whoIs.dadSprite = new Sprite { name = "Dad" };
     }
 
     public static string Status()
@@ -71,12 +87,19 @@ public static class Scenes
             " messing=" + (_messing ? "yes" : "no") +
             MessableState("Vase") + " Vase.velocity=" + Vector(Objects["Vase"].GetComponent<Rigidbody>().velocity) +
             MessableState("Bed") + " BedMade=" + OnOff(Objects["BedMade"].activeSelf) + " BedMessy=" + OnOff(Objects["BedMessy"].activeSelf) +
-            " camera=" + Vector(Objects["Camera"].transform.position);
+            " camera=" + Vector(Objects["Camera"].transform.position) +
+            " timer=" + GameManager.Instance.timerText.text + " health=" + GameManager.Instance.health +
+            " who=" + (Objects["WhoIs"].GetComponent<Image>().sprite?.name.ToLowerInvariant() ?? "-") +
+            " boss=" + Vector(Objects["Boss"].transform.position) +
+            " anim=" + (Objects["Boss"].GetComponent<Animator>().state?.Replace(' ', '_') ?? "-") +
+            " door=" + (_doorOpen ? "open" : "closed");
     }
 
-    private static GameObject Make(string name)
+    private static GameObject Make(string name, Vector3 position = default)
     {
-        return Objects[name] = new GameObject(name);
+        var made = Objects[name] = new GameObject(name);
+        made.transform.position = position;
+        return made;
     }
 
     /// <summary>

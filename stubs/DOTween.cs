@@ -88,4 +88,10 @@ namespace DG.Tweening
                 return done => setter(start + (endValue - start) * done);
             });
     }
+
+    public static class DOVirtual
+    {
+        public static Tween DelayedCall(float delay, TweenCallback callback) =>
+            new Tween(null, 0, () => done => { }).SetDelay(delay).OnComplete(callback);
+    }
 }

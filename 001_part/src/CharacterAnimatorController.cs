@@ -9,19 +9,26 @@ public class CharacterAnimatorController : MonoBehaviour
     public const string k_Run = "Drunk Run Forward";
     public const string k_Punch = "Right Hook";
 
+    private Animator _animator;
+
     //methods
+    private void Awake()
+    {
+        _animator = GetComponent<Animator>();
+    }
+
     public void PlayIdle()
     {
-
+        _animator.Play(k_Idle);
     }
 
     public void PlayRun()
     {
-
+        _animator.Play(k_Run);
     }
 
     public void PlayPunch()
     {
-
+        _animator.Play(k_Punch);
     }
 }

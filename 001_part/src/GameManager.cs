@@ -29,9 +29,32 @@ public class GameManager : Singleton<GameManager>
     /// </summary>
     public UnityAction<bool> BossChangeIsMom;
 
-    //methods
+    public Boss boss;
+    public float turnTime;
+    public int health;
 
     private readonly List<Messable> _messables = new List<Messable>();
+    private float _timeLeft;
+
+    //methods
+    private void Start()
+    {
+        _timeLeft = turnTime;
+    }
+
+    /// <summary>
+    /// Counts the turn down, showing the whole seconds left; the boss comes when it runs out.
+    /// </summary>
+    private void Update()
+    {
+        if (_timeLeft <= 0)
+            return;
+
+        _timeLeft -= Time.deltaTime;
+        timerText.text = Mathf.CeilToInt(_timeLeft).ToString();
+        if (_timeLeft <= 0)
+            boss.Move();
+    }
 
     //flow
     public void AssignMessable(Messable messable)
@@ -57,13 +80,27 @@ public class GameManager : Singleton<GameManager>
     }
 
     /// <summary>
-    /// Currently empty, so the move-end flags are ignored.
+    /// An angry boss costs a health; at 0 health the level starts again, else the boss goes back after a second.
     /// </summary>
     public void OnBossMoveEnd(bool isMom, bool isAngry)
     {
+        OpenDoorEvent?.Invoke();
+        BossChangeIsMom?.Invoke(isMom);
+        if (isAngry)
+        {
+            health--;
+            OnHealthChange?.Invoke(health);
+        }
+
+        if (health <= 0)
+            FadingDisplay.Instance.FadeIn(LevelManager.Instance.LoadLevel);
+        else
+            DOVirtual.DelayedCall(1, boss.MoveBack);
     }
 
     public void BossTurnEnd()
     {
+        CloseDoorEvent?.Invoke();
+        _timeLeft = turnTime;
     }
 }

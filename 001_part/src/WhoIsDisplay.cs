@@ -11,4 +11,14 @@ public class WhoIsDisplay : MonoBehaviour
     public Sprite momSprite; // the sprite to set
     public Sprite dadSprite; // the sprite to set
 
+    //methods
+    private void Awake()
+    {
+        GameManager.Instance.BossChangeIsMom += ChangeSprite;
+    }
+
+    private void ChangeSprite(bool isMom)
+    {
+        image.sprite = isMom ? momSprite : dadSprite;
+    }
 }
