@@ -24,8 +24,6 @@ namespace UnityEngine
                 gameObject.components.ForEach(component => component.destroyed = true);
                 Host.objects.Remove(gameObject);
             }
-            if (obj is Component destroyedComponent)
-                destroyedComponent.gameObject.components.Remove(destroyedComponent);
         }
 
         public static T[] FindObjectsOfType<T>() where T : Object => Host.Live().OfType<T>().ToArray();
