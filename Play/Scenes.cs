@@ -22,7 +22,6 @@ public static class Scenes
     public static readonly Dictionary<string, Action> Buttons = new Dictionary<string, Action>();
 
     private static readonly string[] _names = { "Menu", "Room" };
-    private static GameObject _howToPlay;
     private static bool _messing;
     private static bool _doorOpen;
 
@@ -31,8 +30,8 @@ public static class Scenes
         Open();
         Make("LevelManager").AddComponent<LevelManager>();
         var menu = Make("MainMenu").AddComponent<MainMenu>();
-        menu.howToPlay = _howToPlay = Make("HowToPlayPanel");
-        _howToPlay.SetActive(false);
+        menu.howToPlay = Make("HowToPlayPanel");
+        menu.howToPlay.SetActive(false);
         Button(Make("Start"), menu.StartGame);
         Button(Make("HowToPlay"), () => menu.HowToPlay(true));
         Button(Make("Close"), () => menu.HowToPlay(false));
@@ -80,7 +79,7 @@ public static class Scenes
     {
         string line = _names[SceneManager.GetActiveScene().buildIndex] + " fade=" + Number(Objects["Fade"].GetComponent<Image>().color.a);
         if (SceneManager.GetActiveScene().buildIndex == 0)
-            return line + " howtoplay=" + OnOff(_howToPlay.activeSelf) + Scales("Start", "HowToPlay", "Close", "Exit");
+            return line + " howtoplay=" + OnOff(Objects["HowToPlayPanel"].activeSelf) + Scales("Start", "HowToPlay", "Close", "Exit");
         return line + Scales("Menu") +
             " tidiness=" + Number(GameManager.Instance.Tidiness, "0") +
             " fill=" + Number(Objects["Tidiness"].GetComponent<Image>().fillAmount) +
