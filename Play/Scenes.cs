@@ -77,8 +77,9 @@ public static class Scenes
 
     public static string Status()
     {
-        string line = _names[SceneManager.GetActiveScene().buildIndex] + " fade=" + Number(Objects["Fade"].GetComponent<Image>().color.a);
-        if (SceneManager.GetActiveScene().buildIndex == 0)
+        int scene = SceneManager.GetActiveScene().buildIndex;
+        string line = _names[scene] + " fade=" + Number(Objects["Fade"].GetComponent<Image>().color.a);
+        if (scene == 0)
             return line + " howtoplay=" + OnOff(Objects["HowToPlayPanel"].activeSelf) + Scales("Start", "HowToPlay", "Close", "Exit");
         return line + Scales("Menu") +
             " tidiness=" + Number(GameManager.Instance.Tidiness, "0") +
