@@ -53,10 +53,9 @@ namespace Fenrilor
         /// <returns>Hashed string value.</returns>
         public static string GetHashString(string value)
         {
-            var textValue = value?.ToString();
             // Casting to uint keeps the result free of a minus sign; string hash codes can differ
             // between runtimes, so results should not be persisted.
-            return string.IsNullOrEmpty(textValue) ? "" : (uint)textValue.GetHashCode() + "";
+            return string.IsNullOrEmpty(value) ? "" : (uint)value.GetHashCode() + "";
         }
 
         /// <summary>

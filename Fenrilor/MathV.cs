@@ -27,7 +27,7 @@ namespace Fenrilor
         /// </remarks>
         public static int GetRandomValue(int minValue, int maxValue)
         {
-            return Random.Range((int)Mathf.Min(minValue, maxValue), (int)Mathf.Max(maxValue, minValue));
+            return Random.Range(Mathf.Min(minValue, maxValue), Mathf.Max(maxValue, minValue));
         }
 
         /// <summary>
