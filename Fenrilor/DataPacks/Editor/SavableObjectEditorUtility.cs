@@ -9,7 +9,7 @@ namespace Fenrilor.DataPacks.Editor
         /// <summary>
         /// Every savable asset of the project, whatever the type of its value.
         /// </summary>
-        public static IEnumerable<SavableDataObjectBase> GetAllSavableDataObjectTypes()
+        public static IEnumerable<SavableDataObjectBase> GetAllSavableDataObjects()
         {
             return UnityEditorUtility.FindAllAssetsOfType<SavableDataObjectBase>();
         }

@@ -35,7 +35,7 @@ namespace Fenrilor.DataPacks.Editor
         [MenuItem("Fenrilor/Reset Savable Datas")]
         public static void ResetToDefaultValues()
         {
-            var objects = GetAllSavableDataObjectTypes();
+            var objects = GetAllSavableDataObjects();
             foreach (var savableDataObjectBase in objects)
             {
                 // Each object resets itself; this loop only decides which objects are visited, not
